@@ -115,7 +115,7 @@ public class UIR_AutoText : UIR_Base {
 		// the parent's Size. For example, extents 1, a 100 pixel wide sprite and Size 50 give 2.
 		// With no sprite the offset is 0.
 		if (relspriter != null){
-			if (relative.scalemode == ScaleMode.Fixed){
+			if (relative.scalemode == ScaleMode.ScaleToFit){
 				relscale.x = relspriter.sprite.bounds.extents.x / (relative.Size.x / relspriter.sprite.rect.width);
 				relscale.y = relspriter.sprite.bounds.extents.y / (relative.Size.y / relspriter.sprite.rect.height);
 			} else {
