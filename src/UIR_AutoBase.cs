@@ -106,6 +106,14 @@ public class UIR_AutoBase : UIR_Base {
 		selfscale.x = spriter.sprite.bounds.extents.x * Size.relx * Size.x / spriter.sprite.rect.width;
 		selfscale.y = spriter.sprite.bounds.extents.y * Size.rely * Size.y / spriter.sprite.rect.height;
 
+		Place_Relative ();
+	}
+
+	/// <summary>
+	/// Sets the local position from selfposition, relscale and selfscale by the pivot.
+	/// </summary>
+	protected void Place_Relative ( ) {
+
 		switch (pivotmode) {
 		case PivotMode.Center : 
 			

@@ -27,6 +27,18 @@ public class UIR_AutoGroup : UIR_AutoBase {
 		uir_controller.autoGroupCameras[uir_controller.autoGroups.IndexOf(this)].transform.position 
 			= cameraPosition + new Vector3(cameraOffset.x* uir_controller.scalePixel.x, cameraOffset.y* uir_controller.scalePixel.y, 0);
 
+		// Children are tagged with this group so their absolute positions are offset by
+		// cameraPosition.
+		foreach(UIR_Base basechild in children){
+            if(basechild != null)
+            {
+				if(basechild.parentAutoGroup == null || basechild.parentAutoGroup != this)
+                {
+					basechild.parentAutoGroup = this;
+				}
+			}
+		}
+
 		// Only the first UIR_Base ancestor counts; with a parent but no such ancestor the group is
 		// placed absolutely, and with no parent at all it is not repositioned.
 		if (transform.parent != null){
@@ -39,18 +51,6 @@ public class UIR_AutoGroup : UIR_AutoBase {
 				relativator = relativator.parent;
 			}
 			Calculate_Absolute();
-		}
-
-		// Children are tagged with this group so their absolute positions are offset by
-		// cameraPosition.
-		foreach(UIR_Base basechild in children){
-            if(basechild != null)
-            {
-				if(basechild.parentAutoGroup == null || basechild.parentAutoGroup != this)
-                {
-					basechild.parentAutoGroup = this;
-				}
-			}
 		}
 	}
 	
@@ -146,7 +146,14 @@ public class UIR_AutoGroup : UIR_AutoBase {
 			transform.position = new Vector3(parentAutoGroup.cameraPosition.x + fixedPosition.x, parentAutoGroup.cameraPosition.y + fixedPosition.y , ((int)layer)*layerdistance);
 		}
 
+		SetSourceRect();
+	}
 
+	/// <summary>
+	/// Centres the quad on the group and shows the part of the render target that Size covers.
+	/// </summary>
+	private void SetSourceRect()
+	{
 		this.quad.transform.localPosition = Vector3.zero;
 
 
@@ -172,9 +179,34 @@ public class UIR_AutoGroup : UIR_AutoBase {
 
 
 
+	/// <summary>
+	/// Under another element: the group keeps unit local scale, so the quad is divided by the
+	/// parent's accumulated scale to cover Size reference pixels, and the pivot places it against
+	/// the parent's sprite as in UIR_AutoBase.
+	/// </summary>
 	public void Calculate_Relative(UIR_Base relative)
 	{
+		relspriter = relative.GetComponent<SpriteRenderer>();
+		if (relspriter.sprite == null) return;
 
+		if (Size.x == 0)
+			Size.x = 1;
+		if (Size.y == 0)
+			Size.y = 1;
+
+		transform.localScale = Vector3.one;
+		quad.transform.localScale = new Vector3(uir_controller.scalePixel.x* (Size.x * Size.relx) / relative.Size.calx, uir_controller.scalePixel.y* (Size.y * Size.rely) / relative.Size.caly, 1);
+
+		relscale.x = relspriter.sprite.bounds.extents.x / (relative.Size.x / relspriter.sprite.rect.width);
+		relscale.y = relspriter.sprite.bounds.extents.y / (relative.Size.y / relspriter.sprite.rect.height);
+		selfposition.x = uir_controller.scalePixel.x * Position.x / relative.Size.calx;
+		selfposition.y = uir_controller.scalePixel.y * Position.y / relative.Size.caly;
+		// The quad's half size in the parent's local units.
+		selfscale.x = quad.transform.localScale.x * 0.5f;
+		selfscale.y = quad.transform.localScale.y * 0.5f;
+
+		Place_Relative();
+		SetSourceRect();
 	}
 
     /// <summary>

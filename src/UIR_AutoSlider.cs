@@ -66,9 +66,9 @@ public class UIR_AutoSlider : UIR_AutoBase {
 		if (isVertical){
 			// Thumb offset from the bar centre in pixel units, e.g. min 0, delta 1, value 0.5
 			// gives 0.
-			thumb.Position.x = (-0.5f+(thumb_value.min + thumb_value.delta * value)) * projectscale / uir_controller.scalePixel.x;
-		} else {
 			thumb.Position.y = (-0.5f+(thumb_value.min + thumb_value.delta * value)) * projectscale / uir_controller.scalePixel.y;
+		} else {
+			thumb.Position.x = (-0.5f+(thumb_value.min + thumb_value.delta * value)) * projectscale / uir_controller.scalePixel.x;
 		}
 		
 		thumb.Calcule();

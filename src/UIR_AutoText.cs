@@ -173,7 +173,7 @@ public class UIR_AutoText : UIR_Base {
 			break;
 			
 		case PivotMode.Botton_Left:
-			fixedPosition.x = selfposition.x + relscale.x;
+			fixedPosition.x = selfposition.x - relscale.x;
 			fixedPosition.y = selfposition.y + relscale.y;
 			break;
 			
