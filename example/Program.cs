@@ -71,6 +71,7 @@ public static class Program {
 		LevelManager level = new GameObject ("LevelManager").AddComponent<LevelManager> ();
 		Preferences preferences = new GameObject ("Preferences").AddComponent<Preferences> ();
 		System.Console.WriteLine ("Preferences loaded: language " + Preferences.Language + ", music " + Preferences.Music + " at " + Preferences.MusicVolume + ", effects " + Preferences.FX + " at " + Preferences.FXVolume);
+		System.Console.WriteLine ("Video settings, as Preferences logs them:");
 		preferences.GetVideoSettings ();
 
 		Character player = new GameObject ("Player").AddComponent<Character> ();

@@ -28,6 +28,13 @@ public class LevelTests : SceneTest {
 		return trail;
 	}
 
+	private CameraSwitcher Switcher ( Transform target ) {
+		CameraSwitcher switcher = new GameObject ("Switcher").AddComponent<CameraSwitcher> ();
+		switcher.array = new CameraTrail[] { Trail (0, 10), Trail (12, 20), Trail (18, 30) };
+		switcher.camerafollow = Follow (target);
+		return switcher;
+	}
+
 	[Fact]
 	public void CameraFollowEasesInsideItsTrailAndDarkensInBlackout ( ) {
 		Transform target = new GameObject ("Target").transform;
@@ -58,9 +65,7 @@ public class LevelTests : SceneTest {
 	[Fact]
 	public void CameraSwitcherStepsForwardOneSegmentAFrameAndHandsOnTheTrail ( ) {
 		Transform target = new GameObject ("Target").transform;
-		CameraSwitcher switcher = new GameObject ("Switcher").AddComponent<CameraSwitcher> ();
-		switcher.array = new CameraTrail[] { Trail (0, 10), Trail (12, 20), Trail (18, 30) };
-		switcher.camerafollow = Follow (target);
+		CameraSwitcher switcher = Switcher (target);
 
 		PlayerLoop.RunFrame (0.1f);
 		Assert.Same (switcher.array[0], switcher.camerafollow.trail);
@@ -79,9 +84,7 @@ public class LevelTests : SceneTest {
 	[Fact]
 	public void CameraSwitcherStepsBackOnlyBeforeThePreviousEndToo ( ) {
 		Transform target = new GameObject ("Target").transform;
-		CameraSwitcher switcher = new GameObject ("Switcher").AddComponent<CameraSwitcher> ();
-		switcher.array = new CameraTrail[] { Trail (0, 10), Trail (12, 20), Trail (18, 30) };
-		switcher.camerafollow = Follow (target);
+		CameraSwitcher switcher = Switcher (target);
 		switcher.CurrentSwitcher = 2;
 
 		target.position = new Vector3 (15, 0, 0);
