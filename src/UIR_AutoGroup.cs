@@ -72,8 +72,8 @@ public class UIR_AutoGroup : UIR_AutoBase {
 		
 		// Current quad size in whole pixels; rescaling happens only when it differs from Size,
 		// truncated.
-		int x = (int)(quad.renderer.bounds.extents.x / uir_controller.scalePixel.x);
-		int y = (int)(quad.renderer.bounds.extents.y / uir_controller.scalePixel.y);
+		int x = (int)(quad.renderer.bounds.size.x / uir_controller.scalePixel.x);
+		int y = (int)(quad.renderer.bounds.size.y / uir_controller.scalePixel.y);
 
 		if (x != (int)Size.x){
 			quad.transform.localScale = new Vector3(uir_controller.scalePixel.x* (Size.x * Size.relx), quad.transform.localScale.y, 1);

@@ -332,7 +332,7 @@ public class UirTests : SceneTest {
 		Assert.Equal (1 << 8, cam.cullingMask);
 		Assert.Same (group.renderTarget, group.quad.renderer.material.mainTexture);
 		Assert.Same (group.transform, group.quad.transform.parent);
-		group.Size = new UIR_ElementSize (256, 128);
+		group.Size = new UIR_ElementSize (256, 192);
 		group.Position = new Vector2 (100, -50);
 		group.cameraOffset = new Vector3 (10, 0, 0);
 		UIR_AutoBox child = Widget<UIR_AutoBox> (UIR_Dev.UIC_AutoBox (), 32, 32, 20, 30);
@@ -345,9 +345,9 @@ public class UirTests : SceneTest {
 		Assert.True (group.quad.renderer.enabled);
 		AssertAt (100 * Pixel, -50 * Pixel, group.transform.position);
 		Assert.Equal (256 * Pixel, group.quad.renderer.bounds.size.x, 5);
-		Assert.Equal (128 * Pixel, group.quad.renderer.bounds.size.y, 5);
+		Assert.Equal (192 * Pixel, group.quad.renderer.bounds.size.y, 5);
 		Assert.Equal (0.25f, group.sourceRect.width, 5);
-		Assert.Equal (1f / 6, group.sourceRect.height, 5);
+		Assert.Equal (0.25f, group.sourceRect.height, 5);
 		AssertAt (10 + 10 * Pixel, 10, cam.transform.position);
 		Assert.Same (group, child.parentAutoGroup);
 		AssertAt (10 + 20 * Pixel, 10 + 30 * Pixel, child.transform.position);
