@@ -28,11 +28,12 @@ public class CameraFollow : MonoBehaviour {
 						transform.position.z
 			);	
 
-		// Trails shorter than the view width snap to the start edge.
+		// Trails shorter than the view width snap to the start edge, which is clamped last.
+		if (transform.position.x > trail.position_end - bounds){
+			transform.localPosition = new Vector3(trail.position_end - bounds, transform.position.y, transform.position.z);
+		}
 		if (transform.position.x < trail.position_start + bounds){
 			transform.localPosition = new Vector3(trail.position_start + bounds, transform.position.y, transform.position.z);
-		} else if (transform.position.x > trail.position_end - bounds){
-			transform.localPosition = new Vector3(trail.position_end - bounds, transform.position.y, transform.position.z);
 		}
 
 		if (LevelManager.Instance.lightmode == LevelManager.LightMode.BLACKOUT){

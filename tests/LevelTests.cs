@@ -60,6 +60,14 @@ public class LevelTests : SceneTest {
 		level.lightmode = LevelManager.LightMode.PRE_BLACKOUT;
 		PlayerLoop.RunFrame (0.1f);
 		Assert.Equal (new Color (1, 1, 1, 1), follow.camera.backgroundColor);
+
+		// A trail narrower than the view holds the camera at its start edge.
+		follow.trail = Trail (0, 10);
+		target.position = new Vector3 (10, 0, 0);
+		for (int frame = 0; frame < 3; frame++) {
+			PlayerLoop.RunFrame (0.1f);
+			Assert.Equal (6.6667, follow.transform.position.x, 3);
+		}
 	}
 
 	[Fact]
