@@ -166,14 +166,14 @@ public class UIR_AutoBase : UIR_Base {
 			
 		case PivotMode.Left : 
 			
-			fixedPosition.x = selfposition.x + relscale.x + selfscale.x;
+			fixedPosition.x = selfposition.x - relscale.x + selfscale.x;
 			fixedPosition.y = selfposition.y;
 			
 			break ;
 			
 		case PivotMode.Right : 
 			
-			fixedPosition.x = selfposition.x - relscale.x - selfscale.x;
+			fixedPosition.x = selfposition.x + relscale.x - selfscale.x;
 			fixedPosition.y = selfposition.y;
 			
 			break ;

@@ -227,18 +227,18 @@ public class UIR_AutoGroup : UIR_AutoBase {
     }
 
 	/// <summary>
-	/// Writes into the shared mesh, so every quad using the same mesh gets these UVs. The index
-	/// order assumes the quad's vertex layout.
+	/// Writes into this quad's own mesh, so other quads from the same prefab keep their UVs. The
+	/// index order assumes the quad's vertex layout.
 	/// </summary>
 	public void SetUV(){
-		Vector2[] uvs = quad.GetComponent<MeshFilter>().sharedMesh.uv;			
+		Vector2[] uvs = quad.GetComponent<MeshFilter>().mesh.uv;			
 		
 		uvs[0] = new Vector2(sourceRect.x, sourceRect.y);
 		uvs[1] = new Vector2(sourceRect.x + sourceRect.width, sourceRect.y);
 		uvs[2] = new Vector2(sourceRect.x, sourceRect.y + sourceRect.height);
 		uvs[3] = new Vector2(sourceRect.x + sourceRect.width, sourceRect.y + sourceRect.height);
 		
-		quad.GetComponent<MeshFilter>().sharedMesh.uv = uvs;	
+		quad.GetComponent<MeshFilter>().mesh.uv = uvs;	
 	}
 	
 	

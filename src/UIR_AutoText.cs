@@ -183,12 +183,12 @@ public class UIR_AutoText : UIR_Base {
 			break;
 			
 		case PivotMode.Left:
-			fixedPosition.x = selfposition.x + relscale.x;
+			fixedPosition.x = selfposition.x - relscale.x;
 			fixedPosition.y = selfposition.y;
 			break;
 			
 		case PivotMode.Right:
-			fixedPosition.x = selfposition.x - relscale.x;
+			fixedPosition.x = selfposition.x + relscale.x;
 			fixedPosition.y = selfposition.y;
 			break;
 		}

@@ -42,8 +42,8 @@ public class UIR_AutoTextBox : UIR_AutoText {
 	
 	
 	/// <summary>
-	/// Greedy wrap on single spaces. Each line starts with a leading space, and only the very first
-	/// is removed at the end. For example "ab cd" with length 3 gives "ab", then a newline, then
+	/// Greedy wrap on single spaces. Only the first line starts with a space, which is not counted
+	/// and is removed at the end. For example "ab cd" with length 3 gives "ab", then a newline, then
 	/// "cd". A word longer than the limit stays on its own line.
 	/// </summary>
 	private string ResolveTextSize(string input, int lineLength)
@@ -58,7 +58,7 @@ public class UIR_AutoTextBox : UIR_AutoText {
 		{			
 			temp = line + " " + s;
 			
-			if (temp.Length > lineLength)
+			if (temp.Length - (result.Length == 0 ? 1 : 0) > lineLength && line.Length > 0)
 			{
 				result += line + System.Environment.NewLine;
 				line = s;

@@ -17,18 +17,18 @@ public class UIR_AutoToggle : UIR_AutoBase {
 	public bool Draw(ref bool toggle)
 	{
 		
-		// A click flips the value, and only then is the sprite updated.
+		// A click flips the value, and the sprite then shows the value on every draw.
 		if(PerformHitTest())
 		{
 			toggle = !toggle;
-
-			if (toggle)
-				spriteRenderer.sprite = ON;
-			else
-				spriteRenderer.sprite = OFF;
-			
-			Calcule();
 		}
+
+		if (toggle)
+			spriteRenderer.sprite = ON;
+		else
+			spriteRenderer.sprite = OFF;
+		
+		Calcule();
 		renderer.enabled = true;
 		
 		// This is a second hit test in the same frame, and its result may differ from the first.

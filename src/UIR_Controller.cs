@@ -66,9 +66,11 @@ public class UIR_Controller : MonoBehaviour {
 			scalePixel.x = Vector3.Distance(pos_00, pos_10) / screenDefault.x;
 			scalePixel.y = Vector3.Distance(pos_00, pos_01) / screenDefault.y;
 
+			// A group camera's corners are the UI camera's, moved by the offset between the two.
 			foreach (Camera cam in autoGroupCameras) {
 				if (cam != null) {
-					cam.gameObject.GetComponent<UIR_Camera>().Set(pos_00, pos_10, pos_01, pos_11);
+					Vector3 shift = cam.transform.position - UICamera.transform.position;
+					cam.gameObject.GetComponent<UIR_Camera>().Set(pos_00 + shift, pos_10 + shift, pos_01 + shift, pos_11 + shift);
 				}
 			}
 
@@ -172,10 +174,11 @@ public class UIR_Controller : MonoBehaviour {
 		// The first group camera sits at x 7, the second at 14, and so on.
 		gocam.transform.position = new Vector3( (7 + (7 * autoGroupCameras.IndexOf(cam))), 0, -10 );
 
-		Vector3 pos_00 = UICamera.gameObject.GetComponent<UIR_Camera>().pos00 + new Vector3(7, 0, 0);
-		Vector3 pos_10 = UICamera.gameObject.GetComponent<UIR_Camera>().pos10 + new Vector3(7, 0, 0);
-		Vector3 pos_01 = UICamera.gameObject.GetComponent<UIR_Camera>().pos01 + new Vector3(7, 0, 0);
-		Vector3 pos_11 = UICamera.gameObject.GetComponent<UIR_Camera>().pos11 + new Vector3(7, 0, 0);
+		Vector3 shift = gocam.transform.position - UICamera.transform.position;
+		Vector3 pos_00 = UICamera.gameObject.GetComponent<UIR_Camera>().pos00 + shift;
+		Vector3 pos_10 = UICamera.gameObject.GetComponent<UIR_Camera>().pos10 + shift;
+		Vector3 pos_01 = UICamera.gameObject.GetComponent<UIR_Camera>().pos01 + shift;
+		Vector3 pos_11 = UICamera.gameObject.GetComponent<UIR_Camera>().pos11 + shift;
 
 		gocam.AddComponent<UIR_Camera>().Set(pos_00, pos_10, pos_01, pos_11);
 	}

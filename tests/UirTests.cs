@@ -89,8 +89,8 @@ public class UirTests : SceneTest {
 	[InlineData (UIR_Base.PivotMode.Botton, 0, 0.75f)]
 	[InlineData (UIR_Base.PivotMode.Botton_Left, -0.75f, 0.75f)]
 	[InlineData (UIR_Base.PivotMode.Botton_Right, 0.75f, 0.75f)]
-	[InlineData (UIR_Base.PivotMode.Left, 1.25f, 0)]
-	[InlineData (UIR_Base.PivotMode.Right, -1.25f, 0)]
+	[InlineData (UIR_Base.PivotMode.Left, -0.75f, 0)]
+	[InlineData (UIR_Base.PivotMode.Right, 0.75f, 0)]
 	public void BoxIsPlacedAgainstItsParentElement ( UIR_Base.PivotMode pivot, float x, float y ) {
 		UIR_AutoBox panel = Widget<UIR_AutoBox> (UIR_Dev.UIC_AutoBox (), 200, 100, 0, 0);
 		UIR_AutoBox box = Widget<UIR_AutoBox> (UIR_Dev.UIC_AutoBox (), 50, 50, 10, 20);
@@ -179,6 +179,7 @@ public class UirTests : SceneTest {
 
 		Assert.False (toggle.Draw (ref value));
 		Assert.False (value);
+		Assert.Same (toggle.OFF, toggle.spriteRenderer.sprite);
 		Pointer (0, 0, true);
 		Assert.True (toggle.Draw (ref value));
 		Assert.True (value);
@@ -294,8 +295,8 @@ public class UirTests : SceneTest {
 	[InlineData (UIR_Base.PivotMode.Botton, TextAnchor.LowerCenter, 0, 0.5f)]
 	[InlineData (UIR_Base.PivotMode.Botton_Left, TextAnchor.LowerLeft, -1, 0.5f)]
 	[InlineData (UIR_Base.PivotMode.Botton_Right, TextAnchor.LowerRight, 1, 0.5f)]
-	[InlineData (UIR_Base.PivotMode.Left, TextAnchor.MiddleLeft, 1, 0)]
-	[InlineData (UIR_Base.PivotMode.Right, TextAnchor.MiddleRight, -1, 0)]
+	[InlineData (UIR_Base.PivotMode.Left, TextAnchor.MiddleLeft, -1, 0)]
+	[InlineData (UIR_Base.PivotMode.Right, TextAnchor.MiddleRight, 1, 0)]
 	public void TextIsAnchoredByPivotAndPlacedOnItsParentByRelativePivot ( UIR_Base.PivotMode pivot, TextAnchor anchor, float x, float y ) {
 		UIR_AutoBox panel = Widget<UIR_AutoBox> (UIR_Dev.UIC_AutoBox (), 200, 100, 0, 0);
 		UIR_AutoText text = UIR_Dev.UIC_AutoText ().GetComponent<UIR_AutoText> ();
@@ -357,6 +358,7 @@ public class UirTests : SceneTest {
 	public void GroupScrollsUpToItsUpperEdgeAndWritesTheUVs ( ) {
 		UIR_AutoGroup group = UIR_Dev.UIC_AutoGroup ().GetComponent<UIR_AutoGroup> ();
 		group.Size = new UIR_ElementSize (256, 1000);
+		UIR_AutoGroup other = UIR_Dev.UIC_AutoGroup ().GetComponent<UIR_AutoGroup> ();
 		PlayerLoop.RunFrame (0.1f);
 		Assert.Equal (1, group.sourceRect.height);
 
@@ -370,6 +372,9 @@ public class UirTests : SceneTest {
 		AssertAt (1, -0.2f, uv[1]);
 		AssertAt (0.75f, 0.8f, uv[2]);
 		AssertAt (1, 0.8f, uv[3]);
+		// Each quad has its own mesh; the prefab's is left as it was.
+		AssertAt (0, 0, other.quad.GetComponent<MeshFilter> ().sharedMesh.uv[0]);
+		AssertAt (1, 1, ((GameObject)Resources.Load ("Quad")).GetComponent<MeshFilter> ().sharedMesh.uv[3]);
 	}
 
 	[Fact]

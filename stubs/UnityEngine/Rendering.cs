@@ -131,6 +131,20 @@ namespace UnityEngine {
 	public class MeshFilter : Component {
 
 		public Mesh sharedMesh;
+		private bool instanced;
+
+		/// <summary>
+		/// Reading it gives this filter its own copy of a mesh it shares, as the engine does.
+		/// </summary>
+		public Mesh mesh {
+			get {
+				if (!instanced && sharedMesh != null) {
+					sharedMesh = new Mesh { name = sharedMesh.name, vertices = (Vector3[])sharedMesh.vertices.Clone (), uv = sharedMesh.uv };
+				}
+				instanced = true;
+				return sharedMesh;
+			}
+		}
 	}
 
 	public class Renderer : Component {
