@@ -17,22 +17,15 @@ public class UIR_AutoToggle : UIR_AutoBase {
 	public bool Draw(ref bool toggle)
 	{
 		
-		// A click flips the value, and the sprite then shows the value on every draw.
+		// A click flips the value, and the display-only form then shows it on every draw.
 		if(PerformHitTest())
 		{
 			toggle = !toggle;
 		}
-
-		if (toggle)
-			spriteRenderer.sprite = ON;
-		else
-			spriteRenderer.sprite = OFF;
 		
-		Calcule();
-		renderer.enabled = true;
-		
-		// This is a second hit test in the same frame, and its result may differ from the first.
-		return PerformHitTest();
+		// That form runs a second hit test in the same frame, and its result may differ from the
+		// first.
+		return Draw(toggle);
 	}
     
 	/// <summary>
